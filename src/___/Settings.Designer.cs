@@ -1,0 +1,24 @@
+using System.Configuration;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+
+namespace wpftest.Properties
+{
+	internal sealed partial class Settings
+	{
+
+		public Settings()
+		{
+		}
+
+		private void SettingChangingEventHandler(object sender, System.Configuration.SettingChangingEventArgs e)
+		{
+		}
+
+		private void SettingsSavingEventHandler(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+		}
+	}
+}
