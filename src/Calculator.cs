@@ -82,7 +82,7 @@ namespace tecnetuim
 				if (minus)
 				{
 					val = -val;
-					while (limit < val)
+					while (limit <= val)
 					{
 						limit *= 4294967296M;
 					}
@@ -122,7 +122,7 @@ namespace tecnetuim
 				if (minus)
 				{
 					val = -val;
-					while (limit < val)
+					while (limit <= val)
 					{
 						limit *= 4294967296M;
 					}

@@ -44,8 +44,11 @@ namespace tecnetuim
 		[InlineData("255", VIEWMODE.VIEW16, "0xFF")]
 		[InlineData("4294967296", VIEWMODE.VIEW16, "0x100000000")]
 		[InlineData("-5", VIEWMODE.VIEW16, "0xFFFFFFFFB")]
+		[InlineData("-1", VIEWMODE.VIEW16, "0xFFFFFFFFF")]
+		[InlineData("-4294967296", VIEWMODE.VIEW16, "0xFFFFFFFFF00000000")]
 		[InlineData("5", VIEWMODE.VIEW2, "0b101")]
 		[InlineData("-5", VIEWMODE.VIEW2, "0b111111111111111111111111111111011")]
+		[InlineData("-1", VIEWMODE.VIEW2, "0b111111111111111111111111111111111")]
 		public void Views(string input, VIEWMODE vm, string expected)
 		{
 			Assert.Equal(expected, Calc(input, vm));
