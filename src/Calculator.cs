@@ -286,17 +286,25 @@ namespace tecnetuim
 			nest++;
 
 			bool r = false;
-			switch (type)
+			try
 			{
-				case 1:
-					r = formula_value1(ref text, ref val, ref output);
-					break;
-				case 2:
-					r = formula_value2(ref text, ref val, ref output);
-					break;
-				case 3:
-					r = formula_value3(ref text, ref val, ref output);
-					break;
+				switch (type)
+				{
+					case 1:
+						r = formula_value1(ref text, ref val, ref output);
+						break;
+					case 2:
+						r = formula_value2(ref text, ref val, ref output);
+						break;
+					case 3:
+						r = formula_value3(ref text, ref val, ref output);
+						break;
+				}
+			}
+			catch (OverflowException)
+			{
+				//	decimalの範囲を超えた値は無限大とみなす
+				output = "[∞]";
 			}
 
 			nest--;
@@ -543,6 +551,13 @@ namespace tecnetuim
 					return false;
 				}
 
+				//	負の数の平方根は計算しない
+				if (t2 < 0M)
+				{
+					output = str + str2;
+					return false;
+				}
+
 				t = (decimal)(double)(Math.Sqrt((double)t2));
 				output = toString(t);
 				return true;
@@ -613,6 +628,13 @@ namespace tecnetuim
 				if (double.IsInfinity(d))
 				{
 					output = "[∞]";
+					return false;
+				}
+
+				//	負の数の対数は計算しない
+				if (double.IsNaN(d))
+				{
+					output = str + str2;
 					return false;
 				}
 

@@ -60,6 +60,8 @@ namespace tecnetuim
 		[InlineData("1%0", "[0割です]")]
 		[InlineData("rcp 0", "[0割です]")]
 		[InlineData("log 0", "[∞]")]
+		[InlineData("exp 100", "[∞]")]
+		[InlineData("99999999999999999999*99999999999999999999 3", "[∞] 3")]
 		public void Marks(string input, string expected)
 		{
 			Assert.Equal(expected, Calc(input));
@@ -71,6 +73,8 @@ namespace tecnetuim
 		[InlineData("1+", "1+")]
 		[InlineData("(1+2", "(3")]
 		[InlineData("abc", "abc")]
+		[InlineData("sqr -1", "sqr-1")]
+		[InlineData("log -1", "log-1")]
 		public void Unreadable(string input, string expected)
 		{
 			Assert.Equal(expected, Calc(input));
