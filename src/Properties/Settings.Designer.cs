@@ -1,24 +1,21 @@
+using System.CodeDom.Compiler;
 using System.Configuration;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
+using System.Runtime.CompilerServices;
 
-namespace wpftest.Properties
+namespace technetium.Properties
 {
-	internal sealed partial class Settings
+	[CompilerGenerated()]
+	[GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "9.0.0.0")]
+	internal sealed partial class Settings : ApplicationSettingsBase
 	{
+		private static Settings defaultInstance = ((Settings)SettingsBase.Synchronized(new Settings()));
 
-		public Settings()
+		public static Settings Default
 		{
-		}
-
-		private void SettingChangingEventHandler(object sender, System.Configuration.SettingChangingEventArgs e)
-		{
-		}
-
-		private void SettingsSavingEventHandler(object sender, System.ComponentModel.CancelEventArgs e)
-		{
+			get
+			{
+				return defaultInstance;
+			}
 		}
 	}
 }

@@ -1,21 +1,24 @@
-using System.CodeDom.Compiler;
 using System.Configuration;
-using System.Runtime.CompilerServices;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
 
-namespace technetium.Properties
+namespace wpftest.Properties
 {
-	[CompilerGenerated()]
-	[GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "9.0.0.0")]
-	internal sealed partial class Settings : ApplicationSettingsBase
+	internal sealed partial class Settings
 	{
-		private static Settings defaultInstance = ((Settings)SettingsBase.Synchronized(new Settings()));
 
-		public static Settings Default
+		public Settings()
 		{
-			get
-			{
-				return defaultInstance;
-			}
+		}
+
+		private void SettingChangingEventHandler(object sender, System.Configuration.SettingChangingEventArgs e)
+		{
+		}
+
+		private void SettingsSavingEventHandler(object sender, System.ComponentModel.CancelEventArgs e)
+		{
 		}
 	}
 }
