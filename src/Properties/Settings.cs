@@ -1,9 +1,3 @@
-using System.Configuration;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
-
 namespace wpftest.Properties
 {
 	internal sealed partial class Settings
