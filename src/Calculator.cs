@@ -95,7 +95,7 @@ namespace tecnetuim
 				while (val >= 0M)
 				{
 					decimal part = val % 4294967296M;
-					string s = Convert.ToString((long)(uint)part, 16).ToUpper();
+					string s = Convert.ToString((long)part, 16).ToUpper();
 					val = Math.Floor(val / 4294967296M);
 					if (val == 0M)
 					{
@@ -135,7 +135,7 @@ namespace tecnetuim
 				while (val >= 0M)
 				{
 					decimal part = val % 4294967296M;
-					string s = Convert.ToString((long)(uint)part, 2).ToUpper();
+					string s = Convert.ToString((long)part, 2).ToUpper();
 					val = Math.Floor(val / 4294967296M);
 					if (val == 0M)
 					{
@@ -558,7 +558,7 @@ namespace tecnetuim
 					return false;
 				}
 
-				t = (decimal)(double)(Math.Sqrt((double)t2));
+				t = (decimal)Math.Sqrt((double)t2);
 				output = toString(t);
 				return true;
 			}
@@ -609,7 +609,7 @@ namespace tecnetuim
 					return false;
 				}
 
-				t = (decimal)(double)(Math.Exp((double)t2));
+				t = (decimal)Math.Exp((double)t2);
 				output = toString(t);
 				return true;
 			}
@@ -653,7 +653,7 @@ namespace tecnetuim
 					return false;
 				}
 
-				t = (decimal)(double)(Math.Sin((double)t2));
+				t = (decimal)Math.Sin((double)t2);
 				output = toString(t);
 				return true;
 			}
@@ -668,7 +668,7 @@ namespace tecnetuim
 					return false;
 				}
 
-				t = (decimal)(double)(Math.Cos((double)t2));
+				t = (decimal)Math.Cos((double)t2);
 				output = toString(t);
 				return true;
 			}
